@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Manager.Model
+{
+	[ProtoContract]
+	public sealed class Business
+	{
+		[ProtoMember(1)]
+		public string Name;
+
+		/// <summary>
+		/// Returns Name unchanged, which is null if none was set.
+		/// </summary>
+		public override string ToString()
+		{
+			return this.Name;
+		}
+	}
+}

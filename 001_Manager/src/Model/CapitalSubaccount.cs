@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Manager.Model
+{
+	[ProtoContract]
+	public sealed class CapitalSubaccount
+	{
+		[ProtoMember(1)]
+		public string Name;
+
+		/// <summary>
+		/// Returns Name unchanged; null when no name was set.
+		/// </summary>
+		public override string ToString()
+		{
+			return this.Name;
+		}
+	}
+}

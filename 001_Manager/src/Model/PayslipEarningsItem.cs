@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace Manager.Model {
+    /// <summary>
+    /// Account is optional. ToString returns Name, which may be null.
+    /// </summary>
+    [ProtoContract (SkipConstructor = true)]
+    public sealed class PayslipEarningsItem {
+        [ProtoMember (1)]
+        public string Name;
+
+        [ProtoMember (2)]
+        public string Description;
+
+        [ProtoMember (3)]
+        public Guid? Account;
+
+        public override string ToString ()
+        {
+            return Name;
+        }
+    }
+}

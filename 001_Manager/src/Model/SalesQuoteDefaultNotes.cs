@@ -1,0 +1,14 @@
+using ProtoBuf;
+
+namespace Manager.Model
+{
+    /// <summary>
+    /// A null Value serializes as an absent field rather than as empty text.
+    /// </summary>
+    [ProtoContract]
+    public sealed class SalesQuoteDefaultNotes
+    {
+        [ProtoMember(1)]
+        public string Value;
+    }
+}

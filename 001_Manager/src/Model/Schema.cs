@@ -1,0 +1,14 @@
+using ProtoBuf;
+
+namespace Manager.Model
+{
+    /// <summary>
+    /// Tag 1 holds Version; renumbering it would stop stored versions from being read.
+    /// </summary>
+    [ProtoContract]
+    public sealed class Schema
+    {
+        [ProtoMember(1)]
+        public int Version;
+    }
+}
