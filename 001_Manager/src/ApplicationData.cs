@@ -223,9 +223,10 @@ namespace Manager
             // each other.
             lock (entityObjects[entityId])
             {
-                using (SQLiteConnection ds = SQLiteConnection(entityId))
+                // Memory-only data (no BaseDirectory) opens no file.
+                using (SQLiteConnection ds = BaseDirectory != null ? SQLiteConnection(entityId) : null)
                 {
-                    ds.BeginTransaction();
+                    ds?.BeginTransaction();
                     foreach (Model.Object o in objects)
                     {
                         // Keys are assigned before serializing, so the row, the cache and Put's
@@ -244,7 +245,7 @@ namespace Manager
                             });
                         }
                     }
-                    ds.Commit();
+                    ds?.Commit();
 
                     // The cache is updated only after the commit succeeds.
                     foreach (Model.Object o in objects)

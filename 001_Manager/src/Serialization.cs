@@ -182,7 +182,7 @@ namespace Manager
                 new Tuple<Guid, Type>(Language, typeof(Language)),
                 new Tuple<Guid, Type>(License, typeof(License)),
                 new Tuple<Guid, Type>(new Guid("8112e1a9-fe00-47c4-9d7a-2d034f8a1f34"), typeof(User)),
-                new Tuple<Guid, Type>(new Guid("a4ad8967-717f-4ad7-9909-d24afba2f7e4"), typeof(UserPermissions)),
+                new Tuple<Guid, Type>(new Guid("a4ad8967-717f-4ad7-9909-d24afba2f7e4"), typeof(Model.Obsolete.Obsolete12.Index.UserPermissions)),
                 new Tuple<Guid, Type>(new Guid("3dd0b8c5-72a0-4257-8857-557bed47a59d"), typeof(Business)),
                 new Tuple<Guid, Type>(new Guid("fa775461-39a2-46a2-b022-adcad6c9b830"), typeof(CashSummary)),
                 new Tuple<Guid, Type>(new Guid("3b1da65d-85f0-4264-b128-b79c21348fee"), typeof(Email)),

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Eto.Forms;
-using ManagerServer;
 using Manager;
 using Eto.Drawing;
 

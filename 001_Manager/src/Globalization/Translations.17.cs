@@ -6,7 +6,7 @@ namespace Manager.Globalization
     /// across languages, so a key should not be renamed here alone; only the wording in Item2 is
     /// meant to change.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Each read of this getter builds a new array and new tuples, so callers never share an

@@ -14,7 +14,7 @@ namespace Manager.Globalization
     /// for example "BatchUpdate" and "BulkUpdate", or "Subtotal", "InvoiceTotal" and "Total". That
     /// is allowed, since only the keys identify entries.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Returns the whole table as an array of key and text pairs. Several texts contain

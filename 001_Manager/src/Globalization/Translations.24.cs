@@ -6,7 +6,7 @@ namespace Manager.Globalization
     /// This static class holds the translation table and has no other state. Nothing here depends
     /// on a thread or an instance, so the property can be read from any thread.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// This property returns the whole Malay table as key and text pairs. It never returns null

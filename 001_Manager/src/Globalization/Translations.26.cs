@@ -6,7 +6,7 @@ namespace Manager.Globalization
     /// Holds the Myanmar-language text for the program's message keys. Each key is paired with one
     /// Burmese string, and the class keeps no state.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Each entry is a (key, text) pair. Item1 is the key and Item2 is the Burmese text shown

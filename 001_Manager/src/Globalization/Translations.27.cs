@@ -8,7 +8,7 @@ namespace Manager.Globalization
     /// share the same Nepali text (for example "Bank_account" and "BankAccount"), which is allowed
     /// because only the keys need to be distinct.
     /// </summary>
-    static public class Translations
+    static public partial class Translations
     {
         /// <summary>
         /// The property name is the language code the table belongs to. Each Item1 is the lookup

@@ -13,7 +13,7 @@ namespace Manager.Globalization
     /// placed in that order is easy to find and easy to check for duplicates. Nothing in this file
     /// depends on the order, though.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// The getter builds a fresh array and fresh Tuple objects on every read. A caller that

@@ -7,7 +7,7 @@ namespace Manager.Globalization
     /// or changes it at run time. Editing a text means editing the initializer below and
     /// rebuilding.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// The getter allocates and fills a new array, with one new Tuple per entry, every time it

@@ -8,7 +8,7 @@ namespace Manager.Globalization
     /// program, so the text on the right can be reworded freely. Renaming a key on the left would
     /// detach its text from whatever looks that key up.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// The array is roughly alphabetical by key, and no key appears twice. That order is not

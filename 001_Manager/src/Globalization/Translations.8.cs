@@ -9,7 +9,7 @@ namespace Manager.Globalization
 	/// expects, including its case and underscores. Near-duplicates such as "Bank_account" and
 	/// "BankAccount" are separate keys and have to be kept apart.
 	/// </summary>
-	public static class Translations
+	public static partial class Translations
 	{
 		/// <summary>
 		/// The property is named by the language code. Each read returns a new array of pairs. A

@@ -9,7 +9,7 @@ namespace Manager.Globalization
     /// underscores and leading underscores, since a changed key no longer matches the identifier
     /// being asked for.
     /// </summary>
-    public static class Translations
+    public static partial class Translations
     {
         /// <summary>
         /// Returns the whole table for the "et" language code. The member name is the lookup name

@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
 	[ProtoContract]
-	public sealed class Business
+	public sealed class Business : Object
 	{
 		[ProtoMember(1)]
 		public string Name;

@@ -3,7 +3,7 @@ using System;
 namespace Manager.Model
 {
 	[ProtoBuf.ProtoContract]
-	public sealed class BusinessDetails
+	public sealed class BusinessDetails : Object
 	{
 		[ProtoBuf.ProtoMember(1)]
 		public string BusinessName;

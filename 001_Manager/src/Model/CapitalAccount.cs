@@ -5,7 +5,7 @@ using System;
 namespace Manager.Model
 {
 	[ProtoContract]
-	public sealed class CapitalAccount
+	public sealed class CapitalAccount : Object
 	{
 		[ProtoMember(1)]
 		public string Name;

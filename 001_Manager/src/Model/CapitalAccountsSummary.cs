@@ -4,7 +4,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
     [ProtoContract]
-    public sealed class CapitalAccountsSummary
+    public sealed class CapitalAccountsSummary : Object
     {
         [ProtoMember(1)]
         public DateTime From;

@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
 	[ProtoContract]
-	public sealed class CapitalSubaccount
+	public sealed class CapitalSubaccount : Object
 	{
 		[ProtoMember(1)]
 		public string Name;

@@ -67,7 +67,7 @@ namespace Manager.Model
         /// Obsolete
         /// </summary>
         [ProtoMember(14)]
-        internal Obsolete33.Payment Obsolete_Payment;
+        internal Obsolete.Obsolete33.Payment Obsolete_Payment;
 
         public override string ToString()
         {

@@ -4,7 +4,7 @@ using System;
 namespace Manager.Model
 {
 	[ProtoContract]
-	public sealed class CashSummary
+	public sealed class CashSummary : Object
 	{
 		[ProtoContract]
 		public sealed class Period

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Manager.Model
 {
 	[ProtoBuf.ProtoContract]
-	public sealed class Customer
+	public sealed class Customer : Object
 	{
 		[ProtoBuf.ProtoMember(1)]
 		public string Name;

@@ -4,7 +4,7 @@ using System.Linq;
 using Manager.Model.Attributes;
 using Manager.Model.Enums;
 using Manager.Query;
-using Manager.Query.GeneralLedgerContext;
+using static Manager.Query.GeneralLedgerContext;
 using ProtoBuf;
 
 namespace Manager.Model

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Manager.Model.Attributes;
 using Manager.Query;
-using Manager.Query.GeneralLedgerContext;
+using static Manager.Query.GeneralLedgerContext;
 using ProtoBuf;
 
 namespace Manager.Model

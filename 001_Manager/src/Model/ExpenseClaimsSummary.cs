@@ -4,7 +4,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
     [ProtoContract]
-    public sealed class ExpenseClaimsSummary
+    public sealed class ExpenseClaimsSummary : Object
     {
         [ProtoMember(1)]
         public DateTime From;

@@ -1,5 +1,5 @@
 using Manager.Query;
-using Manager.Query.GeneralLedgerContext;
+using static Manager.Query.GeneralLedgerContext;
 
 namespace Manager.Model
 {

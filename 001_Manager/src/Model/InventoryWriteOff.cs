@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Manager.Query;
-using Manager.Query.GeneralLedgerContext;
+using static Manager.Query.GeneralLedgerContext;
 using ProtoBuf;
 
 namespace Manager.Model

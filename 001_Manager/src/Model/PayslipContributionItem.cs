@@ -7,7 +7,7 @@ namespace Manager.Model {
     /// values.
     /// </summary>
     [ProtoContract (SkipConstructor = true)]
-    public sealed class PayslipContributionItem {
+    public sealed class PayslipContributionItem : Object {
         [ProtoMember (1)]
         public string Name;
 

@@ -6,7 +6,7 @@ namespace Manager.Model {
     /// To is nullable but From is not. ToString returns Description, which may be null.
     /// </summary>
     [ProtoContract (SkipConstructor = true)]
-    public sealed class PayslipContributionsSummary {
+    public sealed class PayslipContributionsSummary : Object {
         [ProtoMember (1)]
         public DateTime From;
 

@@ -7,7 +7,7 @@ namespace Manager.Model {
     /// reordering fields.
     /// </summary>
     [ProtoContract (SkipConstructor = true)]
-    public sealed class PayslipDeductionItem {
+    public sealed class PayslipDeductionItem : Object {
         [ProtoMember (1)]
         public string Name;
 

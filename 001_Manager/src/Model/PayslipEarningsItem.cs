@@ -6,7 +6,7 @@ namespace Manager.Model {
     /// Account is optional. ToString returns Name, which may be null.
     /// </summary>
     [ProtoContract (SkipConstructor = true)]
-    public sealed class PayslipEarningsItem {
+    public sealed class PayslipEarningsItem : Object {
         [ProtoMember (1)]
         public string Name;
 

@@ -6,7 +6,7 @@ namespace Manager.Model {
     /// Loaded without running constructors. ToString returns Description, which may be null.
     /// </summary>
     [ProtoContract (SkipConstructor = true)]
-    public sealed class PayslipSummary {
+    public sealed class PayslipSummary : Object {
         [ProtoMember (1)]
         public DateTime From;
 

@@ -16,7 +16,7 @@ namespace Manager.Model {
     [ProtoContract (SkipConstructor = true)]
     [Subscription ("Discount", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
     [Subscription ("DiscountType", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
-    public sealed class PurchaseInvoice : ITransaction {
+    public sealed class PurchaseInvoice : Object, ITransaction {
         [ProtoMember (1)]
         public DateTime IssueDate;
 
@@ -123,7 +123,7 @@ namespace Manager.Model {
                 currency = context.Suppliers [From.Value].Currency ?? currency.Value;
             }
 
-            int decimalDigits = Currencies.GetDecimalDigits (currency);
+            int decimalDigits = Master.Currencies.GetDecimalDigits (currency);
             string contact = context.Suppliers [From.Value].Name;
             List<Transaction> lines = new List<Transaction> ();
             Guid? location = From;

@@ -7,7 +7,7 @@ namespace Manager.Model
     /// Credit against a purchase invoice, linked to it by the invoice's key.
     /// </summary>
     [ProtoContract]
-    public sealed class PurchaseInvoiceCredit
+    public sealed class PurchaseInvoiceCredit : Object
     {
         /// <summary>
         /// ToShortDateString follows the current culture, so the same credit displays differently

@@ -13,7 +13,7 @@ namespace Manager.Model {
     [ProtoContract (SkipConstructor = true)]
     [Subscription ("Discount", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
     [Subscription ("DiscountType", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
-    public sealed class PurchaseOrder {
+    public sealed class PurchaseOrder : Object {
         [ProtoMember (1)]
         public DateTime Date;
 

@@ -5,7 +5,7 @@ namespace Manager.Model {
     /// Holds a single stored flag; when absent from the data, Value reads false.
     /// </summary>
     [ProtoContract (SkipConstructor = true)]
-    public sealed class PurchaseOrderAmountsTaxInclusiveDefault {
+    public sealed class PurchaseOrderAmountsTaxInclusiveDefault : Object {
         [ProtoMember (1)]
         public bool Value;
     }

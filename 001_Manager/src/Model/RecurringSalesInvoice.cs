@@ -13,7 +13,7 @@ namespace Manager.Model {
     [Subscription ("To", "if (!data) return; self.BillingAddress(data.BillingAddress || '');")]
     [Subscription ("Discount", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
     [Subscription ("DiscountType", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
-    public sealed class RecurringSalesInvoice {
+    public sealed class RecurringSalesInvoice : Object {
         [ProtoMember (1)]
         public Guid? To;
 

@@ -7,7 +7,7 @@ namespace Manager.Model
     /// never change.
     /// </summary>
     [ProtoContract]
-    public sealed class SalesInvoiceAmountsTaxInclusiveDefault
+    public sealed class SalesInvoiceAmountsTaxInclusiveDefault : Object
     {
         [ProtoMember(1)]
         public bool Value;

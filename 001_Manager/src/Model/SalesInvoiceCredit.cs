@@ -7,7 +7,7 @@ namespace Manager.Model
     /// Credit against a sales invoice, linked to it by the invoice's key.
     /// </summary>
     [ProtoContract]
-    public sealed class SalesInvoiceCredit
+    public sealed class SalesInvoiceCredit : Object
     {
         [ProtoMember(1)]
         public DateTime Date;

@@ -6,7 +6,7 @@ namespace Manager.Model
     /// A null Value serializes as an absent field rather than as empty text.
     /// </summary>
     [ProtoContract]
-    public sealed class SalesInvoiceDefaultNotes
+    public sealed class SalesInvoiceDefaultNotes : Object
     {
         [ProtoMember(1)]
         public string Value;

@@ -8,7 +8,7 @@ namespace Manager.Model
     [Attributes.Subscription("Customer", "if (!data) return; self.BillingAddress(data.BillingAddress || '');")]
     [Attributes.Subscription("Discount", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
     [Attributes.Subscription("DiscountType", "for (var i = 0; i < self.Lines().length; i++) { self.Lines()[i].Discount(null); self.Lines()[i].DiscountAmount(null); };")]
-    public sealed class SalesOrder
+    public sealed class SalesOrder : Object
     {
         [ProtoMember(1)]
         public DateTime Date;

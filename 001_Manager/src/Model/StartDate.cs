@@ -12,7 +12,7 @@ namespace Manager.Model
     /// on that date.
     /// </summary>
     [ProtoContract]
-    public sealed class StartDate : ITransaction
+    public sealed class StartDate : Object, ITransaction
     {
         /// <summary>
         /// A null date means no start date is set, and GetTransactions then produces nothing.

@@ -4,7 +4,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
     [ProtoContract]
-    public sealed class SummaryStartDate
+    public sealed class SummaryStartDate : Object
     {
         [ProtoMember(1)]
         public DateTime? StartDate;

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
     [ProtoContract]
-    public sealed class Supplier
+    public sealed class Supplier : Object
     {
         [ProtoMember(1)]
         public string Name;

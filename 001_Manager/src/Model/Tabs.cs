@@ -3,7 +3,7 @@ using ProtoBuf;
 namespace Manager.Model
 {
     [ProtoContract]
-    public sealed class Tabs
+    public sealed class Tabs : Object
     {
         /// <summary>
         /// BankAccounts and this obsolete flag use separate tags and are read independently.

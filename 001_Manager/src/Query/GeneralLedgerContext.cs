@@ -221,7 +221,7 @@ namespace Manager.Query
             result.NonPostableAccounts.Add(ChartOfAccounts.AccountsPayable);
             result.NonPostableAccounts.Add(ChartOfAccounts.AccountsReceivable);
 
-            var startDate = dictionary[typeof(StartDate)].Cast<StartDate>()
+            var startDate = dictionary[typeof(Model.StartDate)].Cast<Model.StartDate>()
                 .SingleOrDefault(x => x.Key == Serialization.StartDate);
 
             if (startDate != null && startDate.Date.HasValue)
@@ -229,7 +229,7 @@ namespace Manager.Query
                 result.StartDate = startDate.Date.Value;
             }
 
-            var baseCurrency = dictionary[typeof(BaseCurrency)].Cast<BaseCurrency>()
+            var baseCurrency = dictionary[typeof(Model.BaseCurrency)].Cast<Model.BaseCurrency>()
                 .SingleOrDefault(x => x.Key == Serialization.BaseCurrency);
 
             // A base currency missing from the known list is ignored, and the ledger then runs
@@ -308,7 +308,7 @@ namespace Manager.Query
 
             if (result.BaseCurrency.HasValue)
             {
-                foreach (var i in Currencies.All)
+                foreach (var i in Model.Master.Currencies.All)
                 {
                     result.ExchangeRates.Add(i.Key, new List<Tuple<DateTime, decimal>>());
 

@@ -6,6 +6,8 @@ namespace Manager.Model.Enums
     public enum BankClearStatus
     {
         Pending = 0,
-        Cleared = 1
+        Cleared = 1,
+        NotCleared = Pending,
+        Unknown = 2
     }
 }

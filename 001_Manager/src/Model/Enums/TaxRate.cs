@@ -7,6 +7,7 @@ namespace Manager.Model.Enums
     {
         ZeroRate = 0,
         TotalRate = 1,
-        CustomRate = 2
+        CustomRate = 2,
+        None = 3
     }
 }

@@ -9,7 +9,7 @@ namespace Manager.Model.Obsolete
     /// reusing one misreads older records.
     /// </summary>
     [ProtoContract]
-    internal sealed class Contact : Object
+    internal sealed class Contact : Model.Object
     {
         [ProtoMember(2)]
         public string Name;

@@ -9,7 +9,7 @@ namespace Manager.Model.Obsolete
     /// Only tags 3 and 5 are read; other stored fields are skipped.
     /// </summary>
     [ProtoContract]
-    internal sealed class GeneralLedgerAccount : Object
+    internal sealed class GeneralLedgerAccount : Model.Object
     {
         [ProtoMember(3)]
         public string Name;

@@ -8,7 +8,7 @@ namespace Manager.Model.Obsolete
     /// With no members, protobuf-net skips every stored field when reading this type.
     /// </summary>
     [ProtoContract]
-    internal sealed class ObsoleteObject : Object
+    internal sealed class ObsoleteObject : Model.Object
     {
     }
 }

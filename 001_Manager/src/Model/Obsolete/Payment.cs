@@ -6,7 +6,7 @@ namespace Manager.Model.Obsolete
     using ProtoBuf;
 
     [ProtoContract]
-    internal sealed class Payment : Object
+    internal sealed class Payment : Model.Object
     {
         [ProtoMember(3)]
         public string CreditAccount;

@@ -5,7 +5,7 @@ namespace Manager.Model.Obsolete
     using ProtoBuf;
 
     [ProtoContract]
-    internal sealed class PurchaseInvoice : Object
+    internal sealed class PurchaseInvoice : Model.Object
     {
         [ProtoMember(3)]
         public System.DateTime? IssueDate;

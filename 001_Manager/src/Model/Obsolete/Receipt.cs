@@ -6,7 +6,7 @@ namespace Manager.Model.Obsolete
     using ProtoBuf;
 
     [ProtoContract]
-    internal sealed class Receipt : Object
+    internal sealed class Receipt : Model.Object
     {
         [ProtoMember(3)]
         public string DebitAccount;

@@ -9,7 +9,7 @@ namespace Manager.Model.Obsolete.Obsolete14
     /// Guid.Empty.
     /// </summary>
     [ProtoContract]
-    public sealed class TransactionExchangeRate : Object
+    public sealed class TransactionExchangeRate : Model.Object
     {
         [ProtoMember(1)]
         public Guid Transaction;

@@ -9,7 +9,7 @@ namespace Manager.Model.Obsolete.Obsolete15
     /// number, not by its position in the class.
     /// </summary>
     [ProtoContract]
-    public sealed class Reports : Object
+    public sealed class Reports : Model.Object
     {
         [ProtoMember(1)]
         public bool GeneralLedgerSummary;

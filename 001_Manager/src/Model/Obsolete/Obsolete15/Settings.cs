@@ -9,7 +9,7 @@ namespace Manager.Model.Obsolete.Obsolete15
     /// data is upgraded.
     /// </summary>
     [ProtoContract]
-    public sealed class Settings : Object
+    public sealed class Settings : Model.Object
     {
         [ProtoMember(1)]
         public bool SalesInvoiceItems;

@@ -8,7 +8,7 @@ namespace Manager.Model.Obsolete.Obsolete23
     /// they must not be changed or reused.
     /// </summary>
     [ProtoContract]
-    public sealed class ControlAccountForCashAccounts
+    public sealed class ControlAccountForCashAccounts : Object
     {
         [ProtoMember (1)]
         public string Name;

@@ -5,7 +5,7 @@ namespace Manager.Model.Obsolete.Obsolete26
     using ProtoBuf;
 
     [ProtoContract]
-    public sealed class PurchaseOrderTemplate : Object
+    public sealed class PurchaseOrderTemplate : Model.Object
     {
         /// <summary>
         /// Tag 1 stays with this field so stored values still deserialize, and

@@ -5,7 +5,7 @@ namespace Manager.Model.Obsolete.Obsolete26
     using ProtoBuf;
 
     [ProtoContract]
-    public sealed class SalesQuoteTemplate : Object
+    public sealed class SalesQuoteTemplate : Model.Object
     {
         [ProtoMember(1)]
         public string Title;

@@ -5,7 +5,7 @@ namespace Manager.Model.Obsolete.Obsolete27
     using ProtoBuf;
 
     [ProtoContract]
-    public sealed class SalesInvoicePrintTemplate : Object
+    public sealed class SalesInvoicePrintTemplate : Model.Object
     {
         [ProtoMember(1)]
         public string Name;

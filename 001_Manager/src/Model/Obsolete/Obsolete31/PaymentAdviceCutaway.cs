@@ -5,7 +5,7 @@ namespace Manager.Model.Obsolete.Obsolete31
     using ProtoBuf;
 
     [ProtoContract]
-    public sealed class PaymentAdviceCutaway : Object
+    public sealed class PaymentAdviceCutaway : Model.Object
     {
         /// <summary>
         /// The card flags are stored independently of Enabled, and nothing in this type ties them

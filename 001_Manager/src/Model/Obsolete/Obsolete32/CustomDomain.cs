@@ -6,7 +6,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; member 1 must keep its number for stored data to read back.
     /// </summary>
     [ProtoContract]
-    public sealed class CustomDomain
+    public sealed class CustomDomain : Object
     {
         [ProtoMember (1)]
         public string Name;

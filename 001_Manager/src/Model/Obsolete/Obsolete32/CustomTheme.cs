@@ -6,7 +6,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; member numbers must stay fixed for stored themes to deserialize.
     /// </summary>
     [ProtoContract]
-    public sealed class CustomTheme
+    public sealed class CustomTheme : Object
     {
         [ProtoMember (1)]
         public string Name;

@@ -7,7 +7,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; UUID and Timestamp are matched by member number, not by name.
     /// </summary>
     [ProtoContract]
-    public sealed class Installation
+    public sealed class Installation : Object
     {
         [ProtoMember (1)]
         public Guid UUID;

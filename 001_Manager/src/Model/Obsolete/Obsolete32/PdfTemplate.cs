@@ -7,7 +7,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; renumbering Value or Obsolete_Template would break reading of stored data.
     /// </summary>
     [ProtoContract]
-    public sealed class PdfTemplate
+    public sealed class PdfTemplate : Object
     {
         [ProtoMember (1)]
         public Guid Value;

@@ -7,7 +7,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; a null HtmlTheme means no theme was chosen.
     /// </summary>
     [ProtoContract]
-    public sealed class SalesInvoiceDefaultHtmlTheme
+    public sealed class SalesInvoiceDefaultHtmlTheme : Object
     {
         [ProtoMember (1)]
         public Guid? HtmlTheme;

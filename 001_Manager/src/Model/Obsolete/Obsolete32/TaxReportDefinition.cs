@@ -8,7 +8,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// stored data and must stay as they are.
     /// </summary>
     [ProtoContract]
-    public sealed class TaxReportDefinition
+    public sealed class TaxReportDefinition : Object
     {
         [ProtoMember (1)]
         public string Title;

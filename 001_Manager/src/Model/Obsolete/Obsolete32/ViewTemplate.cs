@@ -6,7 +6,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; member numbers must stay fixed for stored templates to deserialize.
     /// </summary>
     [ProtoContract]
-    public sealed class ViewTemplate
+    public sealed class ViewTemplate : Object
     {
         [ProtoMember (1)]
         public string Name;

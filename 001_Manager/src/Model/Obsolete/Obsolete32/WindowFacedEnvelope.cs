@@ -6,7 +6,7 @@ namespace Manager.Model.Obsolete.Obsolete32
     /// Protobuf record; null paddings mean no value was stored.
     /// </summary>
     [ProtoContract]
-    public sealed class WindowFacedEnvelope
+    public sealed class WindowFacedEnvelope : Object
     {
         [ProtoMember (1)]
         public int? CustomerAddressHorizontalPadding;

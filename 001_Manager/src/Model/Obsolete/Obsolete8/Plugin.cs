@@ -7,7 +7,7 @@ namespace Manager.Model.Obsolete.Obsolete8
     /// This contract is empty, so any stored fields are skipped when reading a Plugin.
     /// </summary>
     [ProtoContract]
-    internal sealed class Plugin : Object
+    internal sealed class Plugin : Model.Object
     {
     }
 }

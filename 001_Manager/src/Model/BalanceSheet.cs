@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Manager.Model
+{
+    [ProtoContract]
+    public sealed class BalanceSheet : Object
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Manager.Model.Obsolete.Obsolete5
+{
+    /// <summary>
+    /// Retired kinds, kept so that stored rows of their ids still load.
+    /// </summary>
+    [ProtoBuf.ProtoContract()]
+    public sealed class InPocketIncomePayee : Object
+    {
+    }
+}
