@@ -576,7 +576,7 @@ namespace Manager
             if (t.Equals(typeof(Manager.Model.ProfitAndLossStatementAccount)))
                 return Strings.Account;
             if (t.Equals(typeof(Manager.Model.ProfitAndLossStatementControlAccount)))
-                return Strings.TaxCode;
+                return Strings.Account;
             if (t.Equals(typeof(Manager.Model.ProfitAndLossStatementGroup)))
                 return Strings.Group;
             if (t.Equals(typeof(Manager.Model.ProfitAndLossStatementSubtotal)))
