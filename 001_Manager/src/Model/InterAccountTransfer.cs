@@ -1,4 +1,5 @@
 using System;
+using Manager.Query;
 using ProtoBuf;
 
 namespace Manager.Model
@@ -8,7 +9,7 @@ namespace Manager.Model
     /// account's currency. Each side has its own clear status and date.
     /// </summary>
     [ProtoContract]
-    public sealed class InterAccountTransfer : Object
+    public sealed class InterAccountTransfer : Object, ITransaction
     {
         [ProtoMember(1)]
         public DateTime Date;
@@ -42,5 +43,40 @@ namespace Manager.Model
 
         [ProtoMember(11)]
         public DateTime? DebitClearDate;
+
+        Transaction[] ITransaction.GetTransactions(GeneralLedgerContext.Context context)
+        {
+            return new[]
+            {
+                Post(context, CreditAccount, CreditAmount * -1),
+                Post(context, DebitAccount, DebitAmount),
+            };
+        }
+
+        /// <summary>
+        /// One side of the transfer, in the currency of its bank or cash account. An unset account
+        /// posts to Suspense.
+        /// </summary>
+        Transaction Post(GeneralLedgerContext.Context context, Guid? account, decimal amount)
+        {
+            Guid? currency = null;
+            if (account.HasValue && context.BankAccounts.ContainsKey(account.Value))
+                currency = context.BankAccounts[account.Value].Currency;
+            if (account.HasValue && context.CashAccounts.ContainsKey(account.Value))
+                currency = context.CashAccounts[account.Value].Currency;
+
+            return new Transaction
+            {
+                Account = account ?? ChartOfAccounts.Suspense,
+                Date = Date,
+                Description = Description,
+                Reference = Reference,
+                Key = Key,
+                Type = TransactionType.Transfer,
+                TransactionAmount = context.Round(amount, currency),
+                TransactionCurrency = currency,
+                IsCashTransaction = true,
+            };
+        }
     }
 }
