@@ -3,9 +3,11 @@ using System.Linq;
 using Manager.Globalization;
 using Xunit;
 
+// Strings is shared by every test, so no test runs beside the one that switches languages.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Manager.Tests
 {
-    [Collection("Strings")]
     public class LanguagesTests
     {
         [Fact]
