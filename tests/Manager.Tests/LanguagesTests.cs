@@ -28,6 +28,8 @@ namespace Manager.Tests
             LanguageInfo.UpdateStrings("en-US");
             Assert.Equal(english, Strings.Suspense);
             Assert.Null(LanguageInfo.Get("xx"));
+            Assert.All(TranslationProgress.Stats, x => Assert.Equal(x.Item2[0], x.Item2.Skip(1).Sum()));
+            Assert.NotEmpty(Translators.Values);
         }
     }
 }
