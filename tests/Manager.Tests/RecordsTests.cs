@@ -296,6 +296,7 @@ namespace Manager.Tests
             Assert.True(receipt.Contains(bank));
             Assert.False(new BankReceipt { Lines = receipt.Lines }.Contains(customer));
             Assert.True(invoice.Contains(customer));
+            Assert.True(new SalesInvoice { To = customer }.Contains(customer));
             Assert.False(invoice.Contains(other));
 
             Assert.True(entry.Replace(item, other));

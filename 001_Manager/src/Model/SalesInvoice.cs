@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Manager.Globalization;
 using Manager.Model.Enums;
 using Manager.Query;
 using ProtoBuf;
@@ -57,11 +56,6 @@ namespace Manager.Model
 
         [ProtoMember(20)]
         public decimal? WithholdingTaxAmount;
-
-        public override string ToString()
-        {
-            return (Strings.SalesInvoice + " " + Reference).Trim();
-        }
 
         public override bool Replace(Guid oldKey, Guid newKey)
         {
