@@ -152,6 +152,7 @@ namespace Manager.Tests
             Assert.Equal("Paper", copy.Lines.Single().Description);
 
             Assert.Equal(Globalization.Strings.PurchaseInvoice, Serialization.GetDisplayName(typeof(PurchaseInvoice)));
+            Assert.Equal(Globalization.Strings.Account, Serialization.GetDisplayName(typeof(ProfitAndLossStatementControlAccount)));
             Assert.Equal("Schema", Serialization.GetDisplayName(typeof(Schema)));
             Assert.Equal(typeof(Customer), Serialization.GetTypeByGuid(Serialization.GetGuidByType(typeof(Customer))));
             Assert.Null(Serialization.GetTypeByGuid(Guid.NewGuid()));

@@ -4,13 +4,12 @@ namespace ManagerExtensions
 {
     /// <summary>
     /// A built-in tax code of one country. A single-rate code has one component carrying its rate;
-    /// a split code has the components it is given. What the trailing string and bool arguments
-    /// mean is shown by no caller, so they are accepted and not kept.
+    /// a split code has the components it is given. No caller reads the country, nor shows what the
+    /// trailing string and bool arguments mean, so they are accepted and not kept.
     /// </summary>
     public sealed class TaxCode
     {
         public Guid Key;
-        public Country Country;
         public string Name;
         public TaxComponent[] TaxComponenets;
 
@@ -22,7 +21,6 @@ namespace ManagerExtensions
         public TaxCode(Guid key, Country country, string name, bool flag, params TaxComponent[] components)
         {
             Key = key;
-            Country = country;
             Name = name;
             TaxComponenets = components;
         }

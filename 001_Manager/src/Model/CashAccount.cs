@@ -23,10 +23,5 @@ namespace Manager.Model
 
         [ProtoMember(12)]
         public Guid? ControlAccount;
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }
