@@ -19,21 +19,24 @@ namespace Manager.Query
             var context = GeneralLedgerContext.GetGeneralLedgerContext(objects, entityId);
 
             // Documents that return null lines count as having none.
-            var documents = objects.Get(entityId).OfType<ITransaction>().ToArray();
-            var transactions = documents.SelectMany(x => x.GetTransactions(context) ?? new Transaction[0]);
+            Transaction[] transactions = objects.Get(entityId)
+                .OfType<ITransaction>()
+                .SelectMany(x => x.GetTransactions(context) ?? new Transaction[0])
+                .ToArray();
 
             if (accountingBasis == AccountingBasis.Cash)
             {
-                // The contact's line carries the invoice key; every other line is the invoice's own.
-                var invoices = documents
-                    .Where(x => x is SalesInvoice || x is PurchaseInvoice)
-                    .SelectMany(x => x.GetTransactions(context) ?? new Transaction[0])
-                    .Where(x => x.Invoice == null)
+                Func<Transaction, bool> isInvoice = x => x.Type == TransactionType.SalesInvoice || x.Type == TransactionType.PurchaseInvoice;
+
+                // The contact's line carries the invoice key; every other line of the invoice
+                // itself (not its opening balance) is the invoice's own.
+                var invoices = transactions
+                    .Where(x => isInvoice(x) && !x.IsOpeningBalance && x.Invoice == null)
                     .GroupBy(x => x.Key.Value)
                     .ToDictionary(x => x.Key, x => x.ToArray());
 
                 transactions = transactions
-                    .Where(x => x.Type != TransactionType.SalesInvoice && x.Type != TransactionType.PurchaseInvoice)
+                    .Where(x => !isInvoice(x))
                     .SelectMany(x => Settle(context, x, invoices))
                     .ToArray();
             }
