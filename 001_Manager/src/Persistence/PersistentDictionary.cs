@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace Manager.Persistence
@@ -25,8 +26,7 @@ namespace Manager.Persistence
             using (BinaryReader reader = new BinaryReader(File.OpenRead(path)))
             {
                 Stream stream = reader.BaseStream;
-                byte[] head = reader.ReadBytes(marker.Length);
-                if (head.Length != marker.Length || head[0] != marker[0] || head[1] != marker[1] || head[2] != marker[2] || head[3] != marker[3])
+                if (!reader.ReadBytes(marker.Length).SequenceEqual(marker))
                     throw new FileInvalidException();
 
                 while (stream.Position < stream.Length)
