@@ -202,7 +202,9 @@ namespace Manager
                     }
                     entityObjects.Add(entityId, d);
 
-                    Upgrade.Process(this, entityId);
+                    // A failed upgrade leaves no cache entry, so the next Get refuses again.
+                    try { Upgrade.Process(this, entityId); }
+                    catch { entityObjects.Remove(entityId); throw; }
                 }
             }
             // Returns a snapshot array, so callers never see the cache dictionary itself.

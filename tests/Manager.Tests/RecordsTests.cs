@@ -259,8 +259,12 @@ namespace Manager.Tests
                 Guid entity = Guid.NewGuid();
                 new ApplicationData(folder.Path).Put(entity, new Schema { Key = Serialization.Schema, Version = Upgrade.Version + 1 });
 
-                var error = Assert.ThrowsAny<Exception>(() => new ApplicationData(folder.Path).Get(entity));
+                var data = new ApplicationData(folder.Path);
+                var error = Assert.ThrowsAny<Exception>(() => data.Get(entity));
                 Assert.Equal(Globalization.Strings.Upgrade_necessary, error.Message);
+                // The refused load leaves nothing cached: the second Get and a Put refuse too.
+                Assert.Equal(Globalization.Strings.Upgrade_necessary, Assert.ThrowsAny<Exception>(() => data.Get(entity)).Message);
+                Assert.Equal(Globalization.Strings.Upgrade_necessary, Assert.ThrowsAny<Exception>(() => data.Put(entity, new Schema())).Message);
             }
         }
 
