@@ -111,6 +111,32 @@ namespace Manager.Tests
             Assert.DoesNotContain(b.Data.GetAccountsWithTransactions(b.Entity, AccountingBasis.Cash), x => x.Key == ChartOfAccounts.AccountsReceivable && x.Transactions.Any());
         }
 
+        [Fact]
+        public void BaseCurrencyDifferencesOfADocumentPostToCurrencyGainsLosses()
+        {
+            var b = new TestBusiness();
+            Guid inr = new Guid("4a8cae8d-bdf3-444e-986c-3992add2790b"), usd = new Guid("a76520ae-49b8-47cc-a3f0-8fc0b7493e02");
+            Guid abroad = Guid.NewGuid(), dollars = Guid.NewGuid();
+            b.Put(new Model.BaseCurrency { Key = Serialization.BaseCurrency, Currency = inr },
+                new ExchangeRates { Date = new DateTime(2024, 1, 1), Rates = new[] { new ExchangeRates.ExchangeRate { Currency = usd, Rate = 0.012m } } },
+                new Model.Customer { Key = abroad, Name = "Abroad", Currency = usd },
+                new BankAccount { Key = dollars, Name = "Dollars", Currency = usd },
+                new SalesInvoice { Key = b.Invoice, IssueDate = new DateTime(2024, 1, 10), To = abroad, Lines = new[] { new TransactionLine { Account = b.Sales, Amount = 10.01m }, new TransactionLine { Account = b.Sales, Amount = 10.01m } } },
+                new BankReceipt { Date = new DateTime(2024, 1, 12), BankAccount = dollars, Lines = new[] { new TransactionLine { Account = abroad, Amount = 20.02m, Invoice = b.Invoice } } },
+                new InterAccountTransfer { Date = new DateTime(2024, 1, 13), CreditAccount = dollars, CreditAmount = 100, DebitAccount = b.Bank, DebitAmount = 8200 });
+
+            // 0.01 from rounding the invoice's lines (on cash basis, the receipt's split) and
+            // 133.33 from the transfer: 8,333.33 out, 8,200 in.
+            foreach (var basis in new[] { AccountingBasis.Accrual, AccountingBasis.Cash })
+            {
+                Assert.All(b.Data.GetAllGeneralLedgerTransactions(b.Entity, basis).GroupBy(x => x.Key), x => Assert.Equal(0m, x.Sum(t => t.BaseAmount)));
+                var chart = b.Data.GetAccountsWithTransactions(b.Entity, basis);
+                Assert.Equal(0m, chart.Where(x => !x.IsProfitAndLossAccount).Sum(x => x.Transactions.Sum(t => t.BaseAmount)));
+                Assert.All(chart.Single(x => x.Key == ChartOfAccounts.CurrencyGainLoss).Transactions, x => Assert.Equal(TransactionType.ExchangeGainLoss, x.Type));
+                Assert.Equal(133.34m, b.Balance(basis, ChartOfAccounts.CurrencyGainLoss));
+            }
+        }
+
         static readonly Guid Item = Guid.NewGuid(), Asset = Guid.NewGuid(), Software = Guid.NewGuid(), Payer = Guid.NewGuid();
         static readonly DateTime Day = new DateTime(2024, 2, 1);
 

@@ -41,12 +41,29 @@ namespace Manager.Query
                     .ToArray();
             }
 
-            return transactions
+            transactions = transactions
                 .Select(x => context.Sanitize(x))
                 .SelectMany(x => context.CalculateTaxes(x))
                 .Select(x => context.PopulateAccountAmount(x))
                 .Select(x => context.PopulateBaseAmount(x))
                 .ToArray();
+
+            // A document whose base amounts do not sum to zero, from lines rounded to base one by
+            // one or sides in different currencies, posts the difference to Currency gains/losses.
+            var differences = transactions
+                .GroupBy(x => x.Key)
+                .Where(x => x.Sum(t => t.BaseAmount) != 0)
+                .Select(x => context.PopulateBaseAmount(context.PopulateAccountAmount(new Transaction
+                {
+                    Key = x.Key,
+                    Type = TransactionType.ExchangeGainLoss,
+                    Date = x.First().Date,
+                    Account = ChartOfAccounts.CurrencyGainLoss,
+                    TransactionAmount = -x.Sum(t => t.BaseAmount),
+                    TransactionCurrency = context.BaseCurrency,
+                })));
+
+            return transactions.Concat(differences).ToArray();
         }
 
         /// <summary>
