@@ -52,14 +52,15 @@ namespace Manager.Query
             // one or sides in different currencies, posts the difference to Currency gains/losses.
             var differences = transactions
                 .GroupBy(x => x.Key)
-                .Where(x => x.Sum(t => t.BaseAmount) != 0)
+                .Select(x => new { x.Key, x.First().Date, Difference = x.Sum(t => t.BaseAmount) })
+                .Where(x => x.Difference != 0)
                 .Select(x => context.PopulateBaseAmount(context.PopulateAccountAmount(new Transaction
                 {
                     Key = x.Key,
                     Type = TransactionType.ExchangeGainLoss,
-                    Date = x.First().Date,
+                    Date = x.Date,
                     Account = ChartOfAccounts.CurrencyGainLoss,
-                    TransactionAmount = -x.Sum(t => t.BaseAmount),
+                    TransactionAmount = -x.Difference,
                     TransactionCurrency = context.BaseCurrency,
                 })));
 
