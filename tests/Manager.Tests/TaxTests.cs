@@ -84,6 +84,21 @@ namespace Manager.Tests
             var headings = table.Elements("tr").SelectMany(x => x.Elements("th")).ToArray();
             Assert.Equal(new[] { "Acme Ltd", report.Name, "From " + new DateTime(2024, 1, 1).ToString("MMMM d, yyyy") + " until " + new DateTime(2024, 3, 31).ToString("MMMM d, yyyy"), "Cash basis", "VAT Calculations" }, headings.Select(x => x.Value));
             Assert.Equal("4", (string)headings[0].Attribute("colspan"));
+            Assert.Equal(new[] { "0.00", "0.00", "0.00" }, Amounts(table));
+
+            var filed = new ManagerExtensions.SriLanka.VatReturn();
+            filed.GenerateFromTaxSummary("Acme Ltd", new DateTime(2024, 1, 1), new DateTime(2024, 3, 31), false, new[] {
+                new ManagerExtensions.TaxTransaction { TaxCode = ManagerExtensions.SriLanka.TaxCodes.VAT_15, TaxOnSales = 7230, TaxOnPurchases = 2265 },
+                new ManagerExtensions.TaxTransaction { TaxCode = ManagerExtensions.SriLanka.TaxCodes.NBT_02, TaxOnSales = 964 },
+                new ManagerExtensions.TaxTransaction { TaxCode = ManagerExtensions.SriLanka.TaxCodes.VAT_12, TaxOnSales = 500, TaxOnPurchases = 100 } });
+            table = XElement.Parse(filed.ToString());
+            Assert.Contains("Accrual basis", table.Elements("tr").SelectMany(x => x.Elements("th")).Select(x => x.Value));
+            Assert.Equal(new[] { "8194.00", "2265.00", "5929.00" }, Amounts(table));
+        }
+
+        static string[] Amounts(XElement table)
+        {
+            return table.Elements("tr").Select(x => x.Elements("td").ToArray()).Where(x => x.Length == 2).Select(x => x[1].Value).ToArray();
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Linq;
 using ManagerExtensions.Html;
 
 namespace ManagerExtensions.SriLanka {
@@ -12,6 +14,10 @@ namespace ManagerExtensions.SriLanka {
 
 		public override void GenerateFromTaxSummary (string businessName, DateTime from, DateTime to, bool isCashBasis, TaxTransaction[] taxTransactions)
 		{
+            var inUse = taxTransactions.Where(x => TaxCodesInUse.Any(y => y.Key == x.TaxCode.Key)).ToArray();
+            decimal outputTax = inUse.Sum(x => x.TaxOnSales);
+            decimal inputTax = inUse.Sum(x => x.TaxOnPurchases);
+
             // Each using block closes its element when disposed, so the nesting of these blocks
             // sets the structure of the table.
             using (Table(null, "taxReport", null, null))
@@ -46,7 +52,7 @@ namespace ManagerExtensions.SriLanka {
                             Write("Cash basis");
                         
                         if (!isCashBasis)
-                            Write("Acrual basis");
+                            Write("Accrual basis");
                     }
                 }
 
@@ -59,29 +65,29 @@ namespace ManagerExtensions.SriLanka {
                 using (Tr(null, null, null))
                 {
                     using (Td())
-                       Write("?");
+                       Write("Output tax");
 
                     using (Td())
-                       Write("0.00");
+                       Write(outputTax.ToString("0.00", CultureInfo.InvariantCulture));
                 }
 
                 using (Tr(null, null, null))
                 {
                     using (Td())
-                       Write("?");
+                       Write("Input tax");
                     
                     using (Td())
-                        Write("0.00");
+                        Write(inputTax.ToString("0.00", CultureInfo.InvariantCulture));
                 }
 
 
                 using (Tr(null, null, null))
                 {
                     using (Td())
-                       Write("?");
+                       Write("VAT payable");
                     
                     using (Td())
-                        Write("0.00");
+                        Write((outputTax - inputTax).ToString("0.00", CultureInfo.InvariantCulture));
                 }
             }
         }
