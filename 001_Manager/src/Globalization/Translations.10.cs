@@ -205,7 +205,7 @@ namespace Manager.Globalization
 					new Tuple<string, string>("Employee", @"کارمند"),
 					new Tuple<string, string>("EmployeeClearingAccount", @"حساب تسویه کارمند"),
 					new Tuple<string, string>("Employees", @"کارکنان"),
-					new Tuple<string, string>("EmployerContribution", @"سهم کارمند"),
+					new Tuple<string, string>("EmployerContribution", @"سهم کارفرما"),
 					new Tuple<string, string>("Empty", @"خالی"),
 					new Tuple<string, string>("Entertainment", @"تفریحات"),
 					new Tuple<string, string>("Equity", @"سرمایه"),
