@@ -344,7 +344,7 @@ namespace Manager.Globalization {
                     new Tuple<string, string>("MultiUserAccessNotAvailableInDesktopEdition", "Flera användare är inte tillgängliga i Desktop Edition ."),
                     new Tuple<string, string>("Name", "Namn"),
                     new Tuple<string, string>("Narration", "Beskrivning"),
-                    new Tuple<string, string>("Net", "Add"),
+                    new Tuple<string, string>("Net", "Netto"),
                     new Tuple<string, string>("Net_assets", "Nettotillgångar"),
                     new Tuple<string, string>("Net_loss", "Nettoförlust"),
                     new Tuple<string, string>("Net_movement", "Nettorörelse"),
