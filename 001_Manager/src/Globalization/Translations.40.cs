@@ -232,8 +232,8 @@ namespace Manager.Globalization
                     new Tuple<string, string>("PaidFrom", "支出帳戶"),
 
                     new Tuple<string, string>("Password", "密碼"),
-                    new Tuple<string, string>("Payee", "支付人"),
-                    new Tuple<string, string>("Payer", "受付人"),
+                    new Tuple<string, string>("Payee", "受付人"),
+                    new Tuple<string, string>("Payer", "支付人"),
                     new Tuple<string, string>("Payment", "付款"),
                     new Tuple<string, string>("Payments", "付款項目"),
                     new Tuple<string, string>("Payslips", "薪資單"),
