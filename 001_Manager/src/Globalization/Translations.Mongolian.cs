@@ -284,7 +284,7 @@ namespace Manager.Globalization
 		            new Tuple<string, string>("UseSSL", "SSL хэрэглэнэ"),
 		            new Tuple<string, string>("View", "Харах"),
 		            new Tuple<string, string>("XXX_Cr", "{0} Кт"),
-		            new Tuple<string, string>("XXX_days", "Өдрүүд"),
+		            new Tuple<string, string>("XXX_days", "{0} Өдрүүд"),
 		            new Tuple<string, string>("XXX_Dr", "{0} Дт")
 		        };
 		    }
