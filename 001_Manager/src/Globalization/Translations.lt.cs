@@ -689,7 +689,7 @@ namespace Manager.Globalization
 					new Tuple<string, string>("XXX_Cr","{0} Kr"),
 					new Tuple<string, string>("XXX_days","{0} dienos"),
 					new Tuple<string, string>("XXX_Dr","{0} Db"),
-					new Tuple<string, string>("XXX_Transactions","operacijų"),
+					new Tuple<string, string>("XXX_Transactions","{0} operacijų"),
 					new Tuple<string, string>("XxxHours","{0}val"),
 					new Tuple<string, string>("XxxMinutes","{0}min."),
 				};
