@@ -105,10 +105,7 @@ namespace Manager.Model
         /// </summary>
         public override bool Contains(Guid key)
         {
-            if (this.CashAccount == null)
-                return false;
-
-            if (this.CashAccount == key)
+            if (this.CashAccount != null && this.CashAccount == key)
                 return true;
 
             if (Lines != null)
