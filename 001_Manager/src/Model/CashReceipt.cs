@@ -53,10 +53,7 @@ namespace Manager.Model
         /// </summary>
         public override bool Contains(Guid key)
         {
-            if (!CashAccount.HasValue)
-                return false;
-
-            if (CashAccount == key)
+            if (CashAccount.HasValue && CashAccount == key)
                 return true;
 
             if(Lines != null)
