@@ -72,7 +72,7 @@ namespace Manager.Model
             {
                 // A line posts nothing if it has no item, has no quantity, or has an item unknown
                 // to the context.
-                if(line.Item.HasValue && line.Qty.HasValue && context.InventoryItems.ContainsKey(line.Item.Value))
+                if(line != null && line.Item.HasValue && line.Qty.HasValue && context.InventoryItems.ContainsKey(line.Item.Value))
                 {
                     // Each line posts a pair. Qty 5 gives -5 at FromInventoryLocation and +5 at
                     // ToInventoryLocation, which nets to zero for the item. The item key is used
