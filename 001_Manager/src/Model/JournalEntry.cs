@@ -98,6 +98,8 @@ namespace Manager.Model
 			List<Query.Transaction> transactions = new List<Query.Transaction>();
 			foreach (TransactionLine line in this.Lines)
 			{
+				if (line == null)
+					continue;
 				string narration = !string.IsNullOrWhiteSpace(line.Description) ? line.Description : defaultNarration;
 				// Debit minus credit, with a missing side counted as zero: Debit 100 gives 100,
 				// Credit 40 gives -40.
