@@ -299,7 +299,7 @@ namespace Manager.Tests
             Assert.True(entry.Contains(account));
             Assert.True(receipt.Contains(customer));
             Assert.True(receipt.Contains(bank));
-            Assert.False(new BankReceipt { Lines = receipt.Lines }.Contains(customer));
+            Assert.True(new BankReceipt { Lines = receipt.Lines }.Contains(customer));
             Assert.True(invoice.Contains(customer));
             Assert.True(new SalesInvoice { To = customer }.Contains(customer));
             Assert.False(invoice.Contains(other));

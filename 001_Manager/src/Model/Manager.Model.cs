@@ -117,12 +117,8 @@ namespace Manager.Model
 
 		public override bool Contains(Guid key)
 		{
-			// A receipt with no bank account reports that it contains no key, so its lines are not
-			// checked at all.
-			if (!BankAccount.HasValue)
-				return false;
-
-			if (BankAccount == key)
+			// A receipt with no bank account still has its lines checked.
+			if (BankAccount.HasValue && BankAccount.Value == key)
 				return true;
 
 			if (Lines != null)
