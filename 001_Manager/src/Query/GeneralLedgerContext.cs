@@ -366,7 +366,10 @@ namespace Manager.Query
 
             // The hash is read again here, so a change made during the build is caught by the hash
             // check on the next call.
-            cache[entityId] = new Tuple<Guid, Context>(objects.GetHash(entityId), result);
+            lock (cache)
+            {
+                cache[entityId] = new Tuple<Guid, Context>(objects.GetHash(entityId), result);
+            }
 
             return result;
         }
