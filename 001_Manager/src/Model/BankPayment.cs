@@ -84,10 +84,7 @@ namespace Manager.Model
         /// </summary>
         public override bool Contains(Guid key)
         {
-            if (!BankAccount.HasValue)
-                return false;
-
-            if (BankAccount == key)
+            if (BankAccount.HasValue && BankAccount == key)
                 return true;
 
             if (Lines != null)
