@@ -156,6 +156,9 @@ namespace Manager.Tests
             { "IntangibleAssetAmortization", b => new IntangibleAssetAmortization { Date = Day, IntangibleAsset = Software, Amount = 5 } },
             { "WithholdingTaxReceipt", b => new WithholdingTaxReceipt { Date = Day, Customer = b.Customer, Amount = 3 } },
             { "InventoryTransfer", b => new InventoryTransfer { Date = Day, FromInventoryLocation = Guid.NewGuid(), ToInventoryLocation = Guid.NewGuid(), Lines = new[] { new TransactionLine { Item = Item, Qty = 2 } } } },
+            // A line slot left empty by an editor posts nothing.
+            { "JournalEntryWithAnEmptyLine", b => new JournalEntry { Date = Day, Lines = new[] { new TransactionLine { Account = b.Expenses, Debit = 1 }, null, new TransactionLine { Account = b.Equity, Credit = 1 } } } },
+            { "InventoryTransferWithAnEmptyLine", b => new InventoryTransfer { Date = Day, FromInventoryLocation = Guid.NewGuid(), ToInventoryLocation = Guid.NewGuid(), Lines = new[] { null, new TransactionLine { Item = Item, Qty = 2 } } } },
             { "DeliveryNote", b => new DeliveryNote { DeliveryDate = Day, Customer = b.Customer, Lines = new[] { new TransactionLine { Item = Item, Qty = 1 } } } },
         };
 
@@ -174,6 +177,8 @@ namespace Manager.Tests
         [InlineData("IntangibleAssetAmortization")]
         [InlineData("WithholdingTaxReceipt")]
         [InlineData("InventoryTransfer")]
+        [InlineData("JournalEntryWithAnEmptyLine")]
+        [InlineData("InventoryTransferWithAnEmptyLine")]
         [InlineData("DeliveryNote")]
         public void EveryDocumentPostsTransactionsThatSumToZero(string kind)
         {

@@ -299,7 +299,11 @@ namespace Manager.Tests
             Assert.True(entry.Contains(account));
             Assert.True(receipt.Contains(customer));
             Assert.True(receipt.Contains(bank));
+            // Without a bank or cash account, the lines are still checked.
             Assert.True(new BankReceipt { Lines = receipt.Lines }.Contains(customer));
+            Assert.True(new BankPayment { Lines = receipt.Lines }.Contains(customer));
+            Assert.True(new CashReceipt { Lines = receipt.Lines }.Contains(customer));
+            Assert.True(new CashPayment { Lines = receipt.Lines }.Contains(customer));
             Assert.True(invoice.Contains(customer));
             Assert.True(new SalesInvoice { To = customer }.Contains(customer));
             Assert.False(invoice.Contains(other));
