@@ -183,7 +183,7 @@ namespace Manager
                             var integrityResult = ds.Query<IntegrityCheck>("PRAGMA integrity_check");
                             // A healthy database returns a single "ok" row. Otherwise every
                             // returned message goes into the exception.
-                            if ((string)integrityResult[0].integrity_check != "ok")
+                            if (integrityResult[0].integrity_check != "ok")
                                 throw SQLiteException.New(SQLite3.Result.Corrupt, String.Join(Environment.NewLine, integrityResult.Select(x => x.integrity_check).ToArray()));
 
                             foreach (Object o in ds.Table<Object>())
@@ -194,7 +194,7 @@ namespace Manager
                                     continue;
                                 if (Serialization.GetTypeByGuid(o.ContentType) == typeof(Model.Blob))
                                     continue;
-                                Model.Object obj1 = (Model.Object)Serialization.Deserialize(o.ContentType, (byte[])o.Content);
+                                Model.Object obj1 = (Model.Object)Serialization.Deserialize(o.ContentType, o.Content);
                                 obj1.Key = o.Key;
                                 d.Add(o.Key, obj1);
                             }
