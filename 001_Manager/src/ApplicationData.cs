@@ -21,7 +21,8 @@ namespace Manager
                     Directory.CreateDirectory(baseDirectory);
 
                 // Migration runs only while the Guid.Empty database is absent. That file is
-                // written last, so an interrupted run is retried on the next start.
+                // written last, and each file is moved into place only once its import is
+                // committed, so a failed or interrupted run is retried on the next start.
                 if (!File.Exists(Path.Combine(BaseDirectory, Guid.Empty.ToString("N") + ".manager")))
                 {
                     foreach (string directory in Directory.GetDirectories(BaseDirectory))
@@ -40,8 +41,8 @@ namespace Manager
                                 string oldFormatFile = Path.Combine(directory, Guid.Empty.ToString("N"));
                                 if (File.Exists(oldFormatFile))
                                 {
-
-                                    using (SQLiteConnection ds = SQLiteConnection(entityGuid))
+                                    Guid importGuid = Guid.NewGuid();
+                                    using (SQLiteConnection ds = SQLiteConnection(importGuid))
                                     {
                                         ds.BeginTransaction();
 
@@ -90,13 +91,15 @@ namespace Manager
                                         }
                                         catch
                                         {
-
+                                            ds.Rollback();
+                                            ds.Close();
+                                            File.Delete(Path.Combine(BaseDirectory, importGuid.ToString("N") + ".manager"));
+                                            throw;
                                         }
 
-                                        // The empty catch above means any rows inserted before a
-                                        // failure are still committed.
                                         ds.Commit();
                                     }
+                                    File.Move(Path.Combine(BaseDirectory, importGuid.ToString("N") + ".manager"), Path.Combine(BaseDirectory, entityGuid.ToString("N") + ".manager"));
                                 }
                             }
                         }
@@ -116,7 +119,8 @@ namespace Manager
                         {
                             if (!File.Exists(Path.Combine(BaseDirectory, guid.ToString("N") + ".manager")))
                             {
-                                using (SQLiteConnection ds = SQLiteConnection(guid))
+                                Guid importGuid = Guid.NewGuid();
+                                using (SQLiteConnection ds = SQLiteConnection(importGuid))
                                 {
                                     ds.BeginTransaction();
 
@@ -144,10 +148,15 @@ namespace Manager
                                     }
                                     catch
                                     {
+                                        ds.Rollback();
+                                        ds.Close();
+                                        File.Delete(Path.Combine(BaseDirectory, importGuid.ToString("N") + ".manager"));
+                                        throw;
                                     }
 
                                     ds.Commit();
                                 }
+                                File.Move(Path.Combine(BaseDirectory, importGuid.ToString("N") + ".manager"), Path.Combine(BaseDirectory, guid.ToString("N") + ".manager"));
                             }
                         }
                     }

@@ -209,6 +209,37 @@ namespace Manager.Tests
         }
 
         [Fact]
+        public void AnOldFileThatCannotBeReadStopsTheOpenAndIsReadOnTheNextOne()
+        {
+            using (var folder = new TempFolder())
+            {
+                Guid entity = Guid.NewGuid(), customer = Guid.NewGuid();
+                string entityFolder = Path.Combine(folder.Path, entity.ToString());
+                Directory.CreateDirectory(entityFolder);
+                string entityFile = Path.Combine(entityFolder, Guid.Empty.ToString("N"));
+                string businessesFile = Path.Combine(folder.Path, Guid.Empty.ToString("N"));
+                var customers = new Dictionary<Guid, byte[]> { { customer, OldValue(new Customer { Name = "Acme" }) } };
+                var businesses = new Dictionary<Guid, byte[]> { { entity, OldValue(new Business { Name = "Acme Ltd" }) } };
+
+                // An entity's file and the businesses' file, each cut short in turn.
+                WriteOldFile(entityFile, customers);
+                File.WriteAllBytes(entityFile, File.ReadAllBytes(entityFile).SkipLast(10).ToArray());
+                WriteOldFile(businessesFile, businesses);
+                Assert.Throws<FileCorruptedException>(() => new ApplicationData(folder.Path));
+                Assert.Empty(Directory.GetFiles(folder.Path, "*.manager"));
+
+                WriteOldFile(entityFile, customers);
+                File.WriteAllBytes(businessesFile, File.ReadAllBytes(businessesFile).SkipLast(10).ToArray());
+                Assert.Throws<FileCorruptedException>(() => new ApplicationData(folder.Path));
+
+                WriteOldFile(businessesFile, businesses);
+                var data = new ApplicationData(folder.Path);
+                Assert.Equal("Acme", data.Get(entity).OfType<Customer>().Single().Name);
+                Assert.Equal("Acme Ltd", data.GetBusinessName(entity));
+            }
+        }
+
+        [Fact]
         public void AnOldFileNotInTheLayoutIsInvalidAndOneCutShortIsCorrupted()
         {
             using (var folder = new TempFolder())
