@@ -178,6 +178,7 @@ namespace Manager
         /// </summary>
         public Model.Object[] Get(Guid entityId)
         {
+            Dictionary<Guid, Model.Object> cached;
             lock (entityObjects)
             {
                 if (!entityObjects.ContainsKey(entityId))
@@ -215,9 +216,12 @@ namespace Manager
                     try { Upgrade.Process(this, entityId); }
                     catch { entityObjects.Remove(entityId); throw; }
                 }
+                cached = entityObjects[entityId];
             }
-            // Returns a snapshot array, so callers never see the cache dictionary itself.
-            return entityObjects[entityId].Values.ToArray();
+            // Returns a snapshot array, so callers never see the cache dictionary itself. It is
+            // taken under the entity's own lock, which PutMany and Remove hold while they change it.
+            lock (cached)
+                return cached.Values.ToArray();
         }
 
         public Guid Put(Guid entityId, Model.Object o)
@@ -329,8 +333,8 @@ namespace Manager
             {
                 if (!entityHashes.ContainsKey(entityId))
                     entityHashes.Add(entityId, Guid.NewGuid());
+                return entityHashes[entityId];
             }
-            return entityHashes[entityId];
         }
 
         public string GetBusinessName(Guid entityId)

@@ -139,6 +139,17 @@ namespace Manager.Tests
             data.Remove(entity, key);
             data.Vacuum(entity);
             Assert.Empty(data.Get(entity).OfType<Customer>());
+
+            // Get reads a whole snapshot while another thread writes the same business.
+            var writer = System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 5000; i++)
+                    data.Put(entity, new Customer { Name = "C" + i });
+            });
+            while (!writer.IsCompleted)
+                Assert.DoesNotContain(null, data.Get(entity));
+            writer.Wait();
+            Assert.Equal(5000, data.Get(entity).OfType<Customer>().Count());
         }
 
         [Fact]
